@@ -1,0 +1,14 @@
+namespace TerrariaRPG
+{
+    static class Program
+    {
+        public static bool running = false;
+
+        static void Main(string[] args)
+        {
+            // Main returns at once; the foreground thread keeps the process alive.
+            System.Threading.Thread thead = new System.Threading.Thread(new Start().start);
+            thead.Start();
+        }
+    }
+}
