@@ -63,7 +63,7 @@ namespace TerrariaRPG
                 // throws, raTexture keeps the texture it already had, and the same holds for every
                 // block below.
                 raTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -75,7 +75,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\re-logo.png" );
                 reTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -87,7 +87,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\splash.png" );
                 splashTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -101,7 +101,7 @@ namespace TerrariaRPG
                 // Logo.png, Logo2.png and Logo3.png are separate files for separate fields, so any
                 // one of them can be replaced without the others.
                 logoTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -113,7 +113,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Logo2.png" );
                 logo2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -125,7 +125,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Logo3.png" );
                 logo3Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -141,7 +141,7 @@ namespace TerrariaRPG
                     // Background_0.png to Background_31.png, not Background_00.png.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Background_" + i + ".png" );
                     backgroundTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -161,7 +161,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\fade-out.png" );
                 fadeTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -173,7 +173,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\ghost.png" );
                 ghostTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -189,7 +189,7 @@ namespace TerrariaRPG
                     // 151 files in all.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Tiles_" + i + ".png" );
                     tileTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -206,7 +206,7 @@ namespace TerrariaRPG
                     // Wall_31.png map to slots 1 to 31.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Wall_" + i + ".png" );
                     wallTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -223,7 +223,7 @@ namespace TerrariaRPG
                     // it held.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Buff_" + i + ".png" );
                     buffTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -240,7 +240,7 @@ namespace TerrariaRPG
                     // destTexture[1] to [3].
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Dest" + i + ".png" );
                     destTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -257,7 +257,7 @@ namespace TerrariaRPG
                     // absent, and a missing one only ends in the caught exception.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Item_" + i + ".png" );
                     itemTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -275,7 +275,7 @@ namespace TerrariaRPG
                     // so a file such as NPC_Head_2.png is never read by this loop.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\NPC_" + i + ".png" );
                     npcTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -291,7 +291,7 @@ namespace TerrariaRPG
                     // Projectile_0.png to Projectile_112.png fill slots 0 to 112.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Projectile_" + i + ".png" );
                     projectileTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -308,7 +308,7 @@ namespace TerrariaRPG
                     // as it was.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Gore_" + i + ".png" );
                     goreTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -324,7 +324,7 @@ namespace TerrariaRPG
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Cloud_" + i + ".png" );
                     // Cloud_0.png to Cloud_4.png fill slots 0 to 4.
                     cloudTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -340,7 +340,7 @@ namespace TerrariaRPG
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Star_" + i + ".png" );
                     // Star_0.png to Star_4.png fill slots 0 to 4.
                     starTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -356,7 +356,7 @@ namespace TerrariaRPG
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Liquid_" + i + ".png" );
                     // Only Liquid_0.png and Liquid_1.png are tried.
                     liquidTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -372,7 +372,7 @@ namespace TerrariaRPG
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\NPC_Head_" + i + ".png" );
                     // NPC_Head_0.png to NPC_Head_11.png fill slots 0 to 11.
                     npcHeadTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -389,7 +389,7 @@ namespace TerrariaRPG
                     // The file names use Lock_ while the target array is HBLockTexture. Lock_0.png
                     // and Lock_1.png fill slots 0 and 1.
                     HBLockTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -402,7 +402,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Trash.png" );
                 trashTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -414,7 +414,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\CoolDown.png" );
                 cdTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -426,7 +426,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Dust.png" );
                 dustTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -438,7 +438,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Sun.png" );
                 sunTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -450,7 +450,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Sun2.png" );
                 sun2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -462,7 +462,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Moon.png" );
                 moonTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -474,7 +474,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Music_Box.png" );
                 MusicBoxTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -486,7 +486,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Black_Tile.png" );
                 blackTileTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -498,7 +498,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Heart.png" );
                 heartTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -510,7 +510,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Bubble.png" );
                 bubbleTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -522,7 +522,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Mana.png" );
                 manaTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -534,7 +534,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Cursor.png" );
                 cursorTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -546,7 +546,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Ninja.png" );
                 ninjaTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -558,7 +558,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\AntlionBody.png" );
                 antLionTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -575,7 +575,7 @@ namespace TerrariaRPG
                     // from loading, and the reverse.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Tree_Tops_" + i + ".png" );
                     treeTopTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -585,7 +585,7 @@ namespace TerrariaRPG
                 {
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Tree_Branches_" + i + ".png" );
                     treeBranchTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -598,7 +598,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Shroom_Tops.png" );
                 shroomCapTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -613,7 +613,7 @@ namespace TerrariaRPG
                 // number. The unnumbered Inventory_Back.png further down goes to
                 // inventoryBackTexture.
                 inventoryBack2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -625,7 +625,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back3.png" );
                 inventoryBack3Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -637,7 +637,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back4.png" );
                 inventoryBack4Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -649,7 +649,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back5.png" );
                 inventoryBack5Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -661,7 +661,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back6.png" );
                 inventoryBack6Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -673,7 +673,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back7.png" );
                 inventoryBack7Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -685,7 +685,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back8.png" );
                 inventoryBack8Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -697,7 +697,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back9.png" );
                 inventoryBack9Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -709,7 +709,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back10.png" );
                 inventoryBack10Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -721,7 +721,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back11.png" );
                 inventoryBack11Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -733,7 +733,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Inventory_Back.png" );
                 inventoryBackTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -745,7 +745,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Text_Back.png" );
                 textBackTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -757,7 +757,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chat.png" );
                 chatTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -769,7 +769,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chat2.png" );
                 chat2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -781,7 +781,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chat_Back.png" );
                 chatBackTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -793,7 +793,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Team.png" );
                 teamTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -810,7 +810,7 @@ namespace TerrariaRPG
                     // skip the other two, and slot 0 of each array is left as it was.
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Armor_Body_" + i + ".png" );
                     armorBodyTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -820,7 +820,7 @@ namespace TerrariaRPG
                 {
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Armor_Arm_" + i + ".png" );
                     armorArmTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -830,7 +830,7 @@ namespace TerrariaRPG
                 {
                     stream = File.OpenRead ( "Content\\TerrariaRPG\\Female_Body_" + i + ".png" );
                     femaleBodyTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -847,7 +847,7 @@ namespace TerrariaRPG
                     // Armor_Head_1.png to Armor_Head_44.png fill slots 1 to 44, and slot 0 is not
                     // loaded.
                     armorHeadTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -864,7 +864,7 @@ namespace TerrariaRPG
                     // Armor_Legs_1.png to Armor_Legs_24.png, one index short of the body range
                     // above, which runs from 1 to 25.
                     armorLegTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -883,7 +883,7 @@ namespace TerrariaRPG
                     // to slot 35. Keep this offset if the range changes, or every hair style would
                     // shift by one slot.
                     playerHairTexture[i - 1] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -900,7 +900,7 @@ namespace TerrariaRPG
                     // This uses the same one-down shift as the hair loop above.
                     // Player_HairAlt_1.png lands in slot 0 and Player_HairAlt_36.png in slot 35.
                     playerHairAltTexture[i - 1] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -918,7 +918,7 @@ namespace TerrariaRPG
                     // number is one above the slot. House_Banner_ below does not shift: its file
                     // number is used as the index unchanged.
                     npcToggleTexture[i - 1] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -935,7 +935,7 @@ namespace TerrariaRPG
                     // This loop runs once, for i = 1 only. House_Banner_1.png goes to
                     // bannerTexture[1] with no index shift, and the other slots are not touched.
                     bannerTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -948,7 +948,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Eye_Whites.png" );
                 playerEyeWhitesTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -960,7 +960,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Eyes.png" );
                 playerEyesTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -972,7 +972,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Hands.png" );
                 playerHandsTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -984,7 +984,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Hands2.png" );
                 playerHands2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -996,7 +996,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Head.png" );
                 playerHeadTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1008,7 +1008,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Pants.png" );
                 playerPantsTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1020,7 +1020,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Shirt.png" );
                 playerShirtTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1032,7 +1032,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Shoes.png" );
                 playerShoesTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1044,7 +1044,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Undershirt.png" );
                 playerUnderShirtTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1056,7 +1056,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Player_Undershirt2.png" );
                 playerUnderShirt2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1068,7 +1068,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Female_Pants.png" );
                 femalePantsTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1080,7 +1080,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Female_Shirt.png" );
                 femaleShirtTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1092,7 +1092,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Female_Shirt2.png" );
                 femaleShirt2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1104,7 +1104,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Female_Shoes.png" );
                 femaleShoesTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1116,7 +1116,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Female_Undershirt.png" );
                 femaleUnderShirtTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1128,7 +1128,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Female_Undershirt2.png" );
                 femaleUnderShirt2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1142,7 +1142,7 @@ namespace TerrariaRPG
                 // Chain.png has no number and fills chainTexture. Chain2.png to Chain12.png fill
                 // the fields with the same number.
                 chainTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1154,7 +1154,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain2.png" );
                 chain2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1166,7 +1166,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain3.png" );
                 chain3Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1178,7 +1178,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain4.png" );
                 chain4Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1190,7 +1190,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain5.png" );
                 chain5Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1202,7 +1202,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain6.png" );
                 chain6Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1214,7 +1214,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain7.png" );
                 chain7Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1226,7 +1226,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain8.png" );
                 chain8Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1238,7 +1238,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain9.png" );
                 chain9Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1250,7 +1250,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain10.png" );
                 chain10Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1262,7 +1262,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain11.png" );
                 chain11Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1274,7 +1274,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chain12.png" );
                 chain12Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1286,7 +1286,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Arm_Bone.png" );
                 boneArmTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1300,7 +1300,7 @@ namespace TerrariaRPG
                 // Arm_Bone_2.png keeps an underscore before the number, unlike Chain2.png or
                 // Logo2.png, so the file must be named exactly as written here.
                 boneArm2Texture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1312,7 +1312,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Bone_Eyes.png" );
                 BoneEyesTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1324,7 +1324,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Bone_Laser.png" );
                 BoneLaserTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1336,7 +1336,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Chaos.png" );
                 chaosTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1348,7 +1348,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Confuse.png" );
                 confuseTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1360,7 +1360,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Evil_Cactus.png" );
                 evilCactusTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1372,7 +1372,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Eye_Laser.png" );
                 EyeLaserTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1384,7 +1384,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Good_Cactus.png" );
                 goodCactusTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1396,7 +1396,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Grid.png" );
                 gridTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1408,7 +1408,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Light_Disc.png" );
                 lightDiscTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1420,7 +1420,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Probe.png" );
                 probeTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1432,7 +1432,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Reforge.png" );
                 reforgeTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1444,7 +1444,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Skin_Body.png" );
                 skinBodyTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1456,7 +1456,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Skin_Legs.png" );
                 skinLegsTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1468,7 +1468,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Spike_Base.png" );
                 spikeBaseTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1480,7 +1480,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Timer.png" );
                 timerTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1492,7 +1492,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Wall_Outline.png" );
                 wallOutlineTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1504,7 +1504,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\WallOfFlesh.png" );
                 wofTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1520,7 +1520,7 @@ namespace TerrariaRPG
                     // Wings_1.png and Wings_2.png fill slots 1 and 2, and slot 0 is left as it
                     // was.
                     wingsTexture[i] = Texture2D.FromStream ( GraphicsDevice, stream );
-                    stream.Flush ();
+                    stream.Close ();
                 }
                 catch ( Exception )
                 {
@@ -1533,7 +1533,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Wires.png" );
                 wireTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
@@ -1545,7 +1545,7 @@ namespace TerrariaRPG
             {
                 stream = File.OpenRead ( "Content\\TerrariaRPG\\Wraith_Eyes.png" );
                 wraithEyeTexture = Texture2D.FromStream ( GraphicsDevice, stream );
-                stream.Flush ();
+                stream.Close ();
             }
             catch ( Exception )
             {
