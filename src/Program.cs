@@ -7,8 +7,8 @@ namespace TerrariaRPG
         static void Main(string[] args)
         {
             // Main returns at once; the foreground thread keeps the process alive.
-            System.Threading.Thread thead = new System.Threading.Thread(new Start().start);
-            thead.Start();
+            System.Threading.Thread thread = new System.Threading.Thread(new Start().start);
+            thread.Start();
         }
     }
 }
